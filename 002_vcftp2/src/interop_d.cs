@@ -177,5 +177,36 @@ namespace vcftp2 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [global::System.Runtime.InteropServices.DispId(209)]
     public virtual extern void Quote();
+    
+    public virtual extern event vcftp2.Iftp2Events_OnRequestDoneEventHandler OnRequestDone;
+    
+    public virtual extern event vcftp2.Iftp2Events_OnMsgEventHandler OnMsg;
+    
+    public virtual extern event vcftp2.Iftp2Events_OnProgressEventHandler OnProgress;
+  }
+  
+  /// <summary>
+  /// Coclass interface: `new ftp2()` creates an ftp2Class, and the component's commands and events
+  /// are reached through this one type.
+  /// </summary>
+  [global::System.Runtime.InteropServices.ComImport()]
+  [global::System.Runtime.InteropServices.Guid("433ED9CE-4469-4355-946F-026686581641")]
+  [global::System.Runtime.InteropServices.CoClass(typeof(vcftp2.ftp2Class))]
+  public interface ftp2 : vcftp2.Iftp2, vcftp2.Iftp2Events_Event {
+  }
+  
+  /// <summary>
+  /// The runtime sends each add and remove of these events to Iftp2Events_EventProvider, created on
+  /// the component, which advises one sink helper per handler.
+  /// </summary>
+  [global::System.Runtime.InteropServices.ComEventInterface(typeof(vcftp2.Iftp2Events), typeof(vcftp2.Iftp2Events_EventProvider))]
+  [global::System.Runtime.InteropServices.ComVisible(false)]
+  public interface Iftp2Events_Event {
+    
+    event vcftp2.Iftp2Events_OnRequestDoneEventHandler OnRequestDone;
+    
+    event vcftp2.Iftp2Events_OnMsgEventHandler OnMsg;
+    
+    event vcftp2.Iftp2Events_OnProgressEventHandler OnProgress;
   }
 }

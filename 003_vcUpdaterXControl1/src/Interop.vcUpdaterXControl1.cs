@@ -215,5 +215,32 @@ namespace vcUpdaterXControl1 {
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(25)]
     public virtual extern bool DoUpdate();
+    
+    public virtual extern event vcUpdaterXControl1.IvcUpdaterEvents_OnClickEventHandler OnClick;
+    
+    public virtual extern event vcUpdaterXControl1.IvcUpdaterEvents_OnKeyPressEventHandler OnKeyPress;
+  }
+  
+  /// <summary>
+  /// Coclass interface: `new vcUpdater()` creates a vcUpdaterClass.
+  /// </summary>
+  [H.ComImport()]
+  [H.Guid("D56003D6-FB3E-4653-8A17-430A9CA836AF")]
+  [H.CoClass(typeof(vcUpdaterXControl1.vcUpdaterClass))]
+  public interface vcUpdater
+      : vcUpdaterXControl1.IvcUpdater, vcUpdaterXControl1.IvcUpdaterEvents_Event {
+  }
+  
+  /// <summary>
+  /// Each add and remove of these events goes to IvcUpdaterEvents_EventProvider, created on the
+  /// control.
+  /// </summary>
+  [H.ComEventInterface(typeof(vcUpdaterXControl1.IvcUpdaterEvents), typeof(vcUpdaterXControl1.IvcUpdaterEvents_EventProvider))]
+  [H.ComVisible(false)]
+  public interface IvcUpdaterEvents_Event {
+    
+    event vcUpdaterXControl1.IvcUpdaterEvents_OnClickEventHandler OnClick;
+    
+    event vcUpdaterXControl1.IvcUpdaterEvents_OnKeyPressEventHandler OnKeyPress;
   }
 }

@@ -163,7 +163,7 @@ namespace vcUpdaterXControl1
         // IDisposable::Dispose method.
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             // Stops the finalizer from running the same cleanup a second time.
             System.GC.SuppressFinalize(this);
         } // Dispose().
