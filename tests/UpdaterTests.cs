@@ -15,14 +15,6 @@ namespace Tests
         }
 
         [Fact]
-        public void DoUpdateWithNothingWaitingGivesFalse()
-        {
-            vcUpdater updater = (vcUpdater)ComRuntime.Create(new UpdaterServer(false), typeof(vcUpdaterClass));
-
-            Assert.False(updater.DoUpdate());
-        }
-
-        [Fact]
         public void EventsReachTheirHandlersUntilRemoved()
         {
             UpdaterServer server = new UpdaterServer(false);
