@@ -1,44 +1,83 @@
 namespace vcftp2
 {
 
-    internal sealed partial class Iftp2Events_EventProvider
+    internal sealed partial class Iftp2Events_EventProvider : Iftp2Events_Event, System.IDisposable
     {
-        event Iftp2Events_OnRequestDoneEventHandler Iftp2Events_Event.OnRequestDone
-        {
-            add { add_OnRequestDone(value); }
-            remove { remove_OnRequestDone(value); }
-        }
-
-        event Iftp2Events_OnMsgEventHandler Iftp2Events_Event.OnMsg
-        {
-            add { add_OnMsg(value); }
-            remove { remove_OnMsg(value); }
-        }
-
-        event Iftp2Events_OnProgressEventHandler Iftp2Events_Event.OnProgress
-        {
-            add { add_OnProgress(value); }
-            remove { remove_OnProgress(value); }
-        }
-
         /// <summary>
-        /// Unadvises every sink still advised and releases the connection point, under the same lock
-        /// as add and remove; the next add connects again through Init.
+        /// Runs lazily on the first add after construction or after the last handler was removed,
+        /// because removal releases the connection point and nulls both fields.
         /// </summary>
-        private void Cleanup()
+        private void Init()
+        {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint cp = null;
+            // Connection point lookup is keyed by this interface id. The ComTypes signature
+            // returns void, so a failed lookup surfaces as an exception and leaves the fields
+            // unchanged.
+            System.Guid tmp_guid = new System.Guid(0x0a0943d1, 0x5813, 0x4877, 0x83, 0x4d, 0xa8, 0xae, 0x10, 0xa7, 0x1f, 0x15);
+            m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out cp);
+            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            // A fresh list on every Init, since the last removal sets it to null.
+            m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+
+        public void add_OnRequestDone(Iftp2Events_OnRequestDoneEventHandler handler)
+        {
+            // One lock on the provider covers every add and remove, so Init, Advise and the list
+            // change happen as a unit.
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint == null)
+                {
+                    Init();
+                }
+                Iftp2Events_SinkHelper sinkHelper = new Iftp2Events_SinkHelper();
+                int cookie = 0;
+                // Advise runs before the helper is stored. If it throws, nothing is added and the
+                // list stays consistent. The cookie is the only way to Unadvise later.
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnRequestDoneDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
+        public void remove_OnRequestDone(Iftp2Events_OnRequestDoneEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (m_ConnectionPoint != null)
+                if (m_aEventSinkHelpers != null)
                 {
-                    foreach (Iftp2Events_SinkHelper tmp in m_aEventSinkHelpers)
+                    // Helpers for all three event kinds share this list. The connection is
+                    // therefore released only when no handler of any kind remains.
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < cnt; i++)
                     {
-                        m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                        Iftp2Events_SinkHelper tmp = (Iftp2Events_SinkHelper)m_aEventSinkHelpers[i];
+                        // Delegate Equals matches the same target and method. Only the first match
+                        // is removed, so a handler added twice needs two removes. Removing a
+                        // handler never added does nothing.
+                        if ((tmp.m_OnRequestDoneDelegate != null) && (tmp.m_OnRequestDoneDelegate.Equals(handler)))
+                        {
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            // cnt was read before RemoveAt, so 1 means the list is now empty. The
+                            // loop breaks right away, so the stale count is never used for
+                            // indexing.
+                            if (cnt == 1)
+                            {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
                     }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-                    m_ConnectionPoint = null;
-                    m_aEventSinkHelpers = null;
                 }
             }
             finally
@@ -47,15 +86,131 @@ namespace vcftp2
             }
         }
 
-        ~Iftp2Events_EventProvider()
+        public void add_OnMsg(Iftp2Events_OnMsgEventHandler handler)
         {
-            // At shutdown the connection point's wrapper may be finalized already, and using it
-            // would abort the process.
-            if (!System.Environment.HasShutdownStarted)
+            System.Threading.Monitor.Enter(this);
+            try
             {
-                Cleanup();
+                if (m_ConnectionPoint == null)
+                {
+                    Init();
+                }
+                Iftp2Events_SinkHelper sinkHelper = new Iftp2Events_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnMsgDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
             }
         }
+
+        public void remove_OnMsg(Iftp2Events_OnMsgEventHandler handler)
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_aEventSinkHelpers != null)
+                {
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < cnt; i++)
+                    {
+                        Iftp2Events_SinkHelper tmp = (Iftp2Events_SinkHelper)m_aEventSinkHelpers[i];
+                        if ((tmp.m_OnMsgDelegate != null) && (tmp.m_OnMsgDelegate.Equals(handler)))
+                        {
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            if (cnt == 1)
+                            {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
+        public void add_OnProgress(Iftp2Events_OnProgressEventHandler handler)
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint == null)
+                {
+                    Init();
+                }
+                Iftp2Events_SinkHelper sinkHelper = new Iftp2Events_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnProgressDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
+        public void remove_OnProgress(Iftp2Events_OnProgressEventHandler handler)
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_aEventSinkHelpers != null)
+                {
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < cnt; i++)
+                    {
+                        Iftp2Events_SinkHelper tmp = (Iftp2Events_SinkHelper)m_aEventSinkHelpers[i];
+                        if ((tmp.m_OnProgressDelegate != null) && (tmp.m_OnProgressDelegate.Equals(handler)))
+                        {
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            if (cnt == 1)
+                            {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
+        public Iftp2Events_EventProvider(System.Object cont)
+        {
+            // The cast throws if the object is not a connection point container. No connection
+            // point is fetched until a handler is added.
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)cont;
+        }
+
+        public void Dispose()
+        {
+            Cleanup();
+            // Cleanup has already released the COM references, so finalization is suppressed.
+            System.GC.SuppressFinalize(this);
+        }
+
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
     } // EventProvider
 
 } // vcftp2
