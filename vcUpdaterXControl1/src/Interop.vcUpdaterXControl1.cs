@@ -6,7 +6,7 @@ namespace vcUpdaterXControl1 {
   /// This sink receives the control's events through a connection point and forwards each one to
   /// the delegate stored for it. A null delegate means that event is ignored.
   /// </summary>
-  [H.TypeLibType(((H.TypeLibTypeFlags)(((int)(H.TypeLibTypeFlags.FHidden)))))]
+  [H.TypeLibType(H.TypeLibTypeFlags.FHidden)]
   [H.ClassInterface(H.ClassInterfaceType.None)]
   public sealed class IvcUpdaterEvents_SinkHelper
       : vcUpdaterXControl1.IvcUpdaterEvents {
@@ -48,7 +48,7 @@ namespace vcUpdaterXControl1 {
   
   [H.ComImport()]
   [H.Guid("D56003D6-FB3E-4653-8A17-430A9CA836AF")]
-  [H.TypeLibType(((short)(4176)))]
+  [H.TypeLibType(H.TypeLibTypeFlags.FHidden | H.TypeLibTypeFlags.FDual | H.TypeLibTypeFlags.FDispatchable)]
   public interface IvcUpdater {
     
     /// <summary>
@@ -57,14 +57,14 @@ namespace vcUpdaterXControl1 {
     /// </summary>
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(-512)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     [return: H.MarshalAs(H.UnmanagedType.Interface)]
     [return: H.ComAliasName("stdole.IFontDisp")]
     stdole.IFontDisp get_Font();
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(-512)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     void let_Font([H.In()] [H.MarshalAs(H.UnmanagedType.Interface)] [H.ComAliasName("stdole.IFontDisp")] stdole.IFontDisp Value);
     
     /// <summary>
@@ -73,32 +73,32 @@ namespace vcUpdaterXControl1 {
     /// </summary>
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(-512)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     void set_Font([H.In()] [H.MarshalAs(H.UnmanagedType.Interface)] [H.ComAliasName("stdole.IFontDisp")] ref stdole.IFontDisp Value);
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(9)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     int DrawTextBiDiModeFlagsReadingOnly();
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(10)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     void InitiateAction();
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(11)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     bool IsRightToLeft();
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(14)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     bool UseRightToLeftReading();
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(15)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     bool UseRightToLeftScrollBar();
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
@@ -112,8 +112,8 @@ namespace vcUpdaterXControl1 {
   
   [H.ComImport()]
   [H.Guid("D1CBB684-CA2C-4DB7-A10F-3D561D0CDB8A")]
-  [H.TypeLibType(((short)(4096)))]
-  [H.InterfaceType(((short)(2)))]
+  [H.TypeLibType(H.TypeLibTypeFlags.FDispatchable)]
+  [H.InterfaceType(H.ComInterfaceType.InterfaceIsIDispatch)]
   public interface IvcUpdaterEvents {
     
     /// <summary>
@@ -121,12 +121,12 @@ namespace vcUpdaterXControl1 {
     /// </summary>
     [C.MethodImpl(C.MethodImplOptions.PreserveSig | C.MethodImplOptions.InternalCall)]
     [H.DispId(1)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     void OnClick();
     
     [C.MethodImpl(C.MethodImplOptions.PreserveSig | C.MethodImplOptions.InternalCall)]
     [H.DispId(8)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     void OnKeyPress([H.In()] [H.Out()] ref short Key);
   }
   
@@ -138,23 +138,23 @@ namespace vcUpdaterXControl1 {
   [H.Guid("55F16404-96E7-425D-9FE9-6CCFD0E71FB0")]
   public enum TxDragMode {
     
-    [H.TypeLibVar(((short)(64)))]
+    [H.TypeLibVar(H.TypeLibVarFlags.FHidden)]
     dmManual,
     
-    [H.TypeLibVar(((short)(64)))]
+    [H.TypeLibVar(H.TypeLibVarFlags.FHidden)]
     dmAutomatic,
   }
   
   [H.Guid("D9A29491-1DF9-40DB-B035-5679CD62CC51")]
   public enum TxMouseButton {
     
-    [H.TypeLibVar(((short)(64)))]
+    [H.TypeLibVar(H.TypeLibVarFlags.FHidden)]
     mbLeft,
     
-    [H.TypeLibVar(((short)(64)))]
+    [H.TypeLibVar(H.TypeLibVarFlags.FHidden)]
     mbRight,
     
-    [H.TypeLibVar(((short)(64)))]
+    [H.TypeLibVar(H.TypeLibVarFlags.FHidden)]
     mbMiddle,
   }
   
@@ -162,50 +162,50 @@ namespace vcUpdaterXControl1 {
   [H.Guid("A671CBC3-9AEB-48DB-A321-92F94E5FF902")]
   [H.ClassInterface(H.ClassInterfaceType.None)]
   [H.ComSourceInterfaces("vcUpdaterXControl1.IvcUpdaterEvents\0\0")]
-  [H.TypeLibType(((short)(34)))]
+  [H.TypeLibType(H.TypeLibTypeFlags.FCanCreate | H.TypeLibTypeFlags.FControl)]
   public class vcUpdaterClass
       : vcUpdaterXControl1.IvcUpdater, vcUpdaterXControl1.vcUpdater, vcUpdaterXControl1.IvcUpdaterEvents_Event {
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(-512)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     [return: H.MarshalAs(H.UnmanagedType.Interface)]
     [return: H.ComAliasName("stdole.IFontDisp")]
     public virtual extern stdole.IFontDisp get_Font();
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(-512)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     public virtual extern void let_Font([H.In()] [H.MarshalAs(H.UnmanagedType.Interface)] [H.ComAliasName("stdole.IFontDisp")] stdole.IFontDisp Value);
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(-512)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     public virtual extern void set_Font([H.In()] [H.MarshalAs(H.UnmanagedType.Interface)] [H.ComAliasName("stdole.IFontDisp")] ref stdole.IFontDisp Value);
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(9)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     public virtual extern int DrawTextBiDiModeFlagsReadingOnly();
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(10)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     public virtual extern void InitiateAction();
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(11)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     public virtual extern bool IsRightToLeft();
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(14)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     public virtual extern bool UseRightToLeftReading();
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]
     [H.DispId(15)]
-    [H.TypeLibFunc(((short)(64)))]
+    [H.TypeLibFunc(H.TypeLibFuncFlags.FHidden)]
     public virtual extern bool UseRightToLeftScrollBar();
     
     [C.MethodImpl(C.MethodImplOptions.InternalCall)]

@@ -65,7 +65,7 @@ namespace vcftp2 {
   /// </summary>
   [global::System.Runtime.InteropServices.ComImport()]
   [global::System.Runtime.InteropServices.Guid("433ED9CE-4469-4355-946F-026686581641")]
-  [global::System.Runtime.InteropServices.TypeLibType(((System.Runtime.InteropServices.TypeLibTypeFlags)((System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation | System.Runtime.InteropServices.TypeLibTypeFlags.FDual))))]
+  [global::System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
   public interface Iftp2 {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
