@@ -33,9 +33,9 @@ namespace vcUpdaterXControl1 {
     /// The key code is passed by reference so a handler can change or clear it, and the new value
     /// goes back to the control through the in/out marshalling.
     /// </summary>
-    public void OnKeyPress(ref short a) {
+    public void OnKeyPress(ref short Key) {
       if ((this.m_OnKeyPressDelegate != null)) {
-        this.m_OnKeyPressDelegate(ref a);
+        this.m_OnKeyPressDelegate(ref Key);
       }
     }
     

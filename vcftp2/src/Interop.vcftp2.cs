@@ -20,29 +20,29 @@ namespace vcftp2 {
     /// </summary>
     public int m_dwCookie;
     
-    public void OnRequestDone(int a) {
+    public void OnRequestDone(int errorcode) {
       if ((this.m_OnRequestDoneDelegate != null)) {
-        this.m_OnRequestDoneDelegate(a);
+        this.m_OnRequestDoneDelegate(errorcode);
         return;
       }
     }
     
-    public void OnMsg(string a) {
+    public void OnMsg(string text) {
       if ((this.m_OnMsgDelegate != null)) {
-        this.m_OnMsgDelegate(a);
+        this.m_OnMsgDelegate(text);
         return;
       }
     }
     
     /// <summary>
-    /// The listener may set b to a nonzero value to ask the component to abort the transfer. With
-    /// no listener b is passed back unchanged.
+    /// The listener may set Abort to a nonzero value to ask the component to abort the transfer.
+    /// With no listener Abort is passed back unchanged.
     /// </summary>
-    public void OnProgress(int a, ref int b) {
+    public void OnProgress(int Count, ref int Abort) {
       if ((this.m_OnProgressDelegate != null)) {
-        // b goes by reference so a change made by the listener flows back to the component through
-        // the [In, Out] marshalling.
-        this.m_OnProgressDelegate(a, ref b);
+        // Abort goes by reference so a change made by the listener flows back to the component
+        // through the [In, Out] marshalling.
+        this.m_OnProgressDelegate(Count, ref Abort);
         return;
       }
     }
