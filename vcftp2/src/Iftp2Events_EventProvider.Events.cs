@@ -32,9 +32,9 @@ namespace vcftp2
             {
                 if (m_ConnectionPoint != null)
                 {
-                    foreach (Iftp2Events_SinkHelper tmp in m_aEventSinkHelpers)
+                    foreach (Iftp2Events_SinkHelper sinkHelper in m_aEventSinkHelpers)
                     {
-                        m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                     m_ConnectionPoint = null;

@@ -58,14 +58,14 @@ namespace vcftp2
                     int cnt = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < cnt; i++)
                     {
-                        Iftp2Events_SinkHelper tmp = (Iftp2Events_SinkHelper)m_aEventSinkHelpers[i];
+                        Iftp2Events_SinkHelper sinkHelper = (Iftp2Events_SinkHelper)m_aEventSinkHelpers[i];
                         // Delegate Equals matches the same target and method. Only the first match
                         // is removed, so a handler added twice needs two removes. Removing a
                         // handler never added does nothing.
-                        if ((tmp.m_OnRequestDoneDelegate != null) && (tmp.m_OnRequestDoneDelegate.Equals(handler)))
+                        if ((sinkHelper.m_OnRequestDoneDelegate != null) && (sinkHelper.m_OnRequestDoneDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // cnt was read before RemoveAt, so 1 means the list is now empty. The
                             // loop breaks right away, so the stale count is never used for
                             // indexing.
@@ -118,11 +118,11 @@ namespace vcftp2
                     int cnt = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < cnt; i++)
                     {
-                        Iftp2Events_SinkHelper tmp = (Iftp2Events_SinkHelper)m_aEventSinkHelpers[i];
-                        if ((tmp.m_OnMsgDelegate != null) && (tmp.m_OnMsgDelegate.Equals(handler)))
+                        Iftp2Events_SinkHelper sinkHelper = (Iftp2Events_SinkHelper)m_aEventSinkHelpers[i];
+                        if ((sinkHelper.m_OnMsgDelegate != null) && (sinkHelper.m_OnMsgDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (cnt == 1)
                             {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -172,11 +172,11 @@ namespace vcftp2
                     int cnt = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < cnt; i++)
                     {
-                        Iftp2Events_SinkHelper tmp = (Iftp2Events_SinkHelper)m_aEventSinkHelpers[i];
-                        if ((tmp.m_OnProgressDelegate != null) && (tmp.m_OnProgressDelegate.Equals(handler)))
+                        Iftp2Events_SinkHelper sinkHelper = (Iftp2Events_SinkHelper)m_aEventSinkHelpers[i];
+                        if ((sinkHelper.m_OnProgressDelegate != null) && (sinkHelper.m_OnProgressDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (cnt == 1)
                             {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
