@@ -18,10 +18,10 @@ namespace vcUpdaterXControl1
         {
             IConnectionPoint cp = null;
             // Identifies the event interface whose connection point is looked up on the control.
-            Guid guid = new Guid(new byte[] { 0x84, 0xB6, 0xCB, 0xD1, 0x2C, 0xCA, 0xB7, 0x4D, 0xA1, 0x0F, 0x3D, 0x56, 0x1D, 0x0C, 0xDB, 0x8A });
+            Guid guid = typeof(vcUpdaterXControl1.IvcUpdaterEvents).GUID;
 
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
-            m_ConnectionPoint = (IConnectionPoint)cp;
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new ArrayList();
         }
 

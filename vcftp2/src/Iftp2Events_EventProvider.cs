@@ -13,9 +13,9 @@ namespace vcftp2
             // Connection point lookup is keyed by this interface id. The ComTypes signature
             // returns void, so a failed lookup surfaces as an exception and leaves the fields
             // unchanged.
-            System.Guid tmp_guid = new System.Guid(0x0a0943d1, 0x5813, 0x4877, 0x83, 0x4d, 0xa8, 0xae, 0x10, 0xa7, 0x1f, 0x15);
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out cp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            System.Guid guid = typeof(Iftp2Events).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
+            m_ConnectionPoint = cp;
             // A fresh list on every Init, since the last removal sets it to null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
